@@ -200,6 +200,7 @@ namespace CsharpApp
             }
 
             groupBox.AutoSize = true;
+            groupBox.Size = groupBox.PreferredSize;
             groupBox.Refresh();
         }
         /// 
@@ -732,7 +733,7 @@ namespace CsharpApp
             this.XPos.ForeColor = System.Drawing.Color.Navy;
             this.XPos.Location = new System.Drawing.Point(33, 21);
             this.XPos.Name = "XPos";
-            this.XPos.Size = new System.Drawing.Size(141, 25);
+            this.XPos.Size = new System.Drawing.Size(141, 26);
             this.XPos.TabIndex = 1;
             this.XPos.Tag = "0";
             this.XPos.Text = "0.0000";
@@ -745,7 +746,7 @@ namespace CsharpApp
             this.YPos.ForeColor = System.Drawing.Color.Green;
             this.YPos.Location = new System.Drawing.Point(33, 51);
             this.YPos.Name = "YPos";
-            this.YPos.Size = new System.Drawing.Size(141, 25);
+            this.YPos.Size = new System.Drawing.Size(141, 26);
             this.YPos.TabIndex = 1;
             this.YPos.Tag = "1";
             this.YPos.Text = "0.0000";
@@ -758,7 +759,7 @@ namespace CsharpApp
             this.ZPos.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.ZPos.Location = new System.Drawing.Point(33, 81);
             this.ZPos.Name = "ZPos";
-            this.ZPos.Size = new System.Drawing.Size(141, 25);
+            this.ZPos.Size = new System.Drawing.Size(141, 26);
             this.ZPos.TabIndex = 1;
             this.ZPos.Tag = "2";
             this.ZPos.Text = "0.0000";
