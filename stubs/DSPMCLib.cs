@@ -65,6 +65,9 @@ namespace CsharpApp
             return (mustBeArmed && !IsArmed(axis)) ? "axis " + axis + " is not armed" : null;
         }
 
+        /// <summary>
+        /// Whether this axis's bit is armed.
+        /// </summary>
         private static bool IsArmed(int axis)
         {
             return (armedBits & (1 << axis)) != 0;
@@ -81,6 +84,9 @@ namespace CsharpApp
             bufferCount = 0;
         }
 
+        /// <summary>
+        /// Whether port (11..14) and bit (0..nBits-1) name an I/O bit.
+        /// </summary>
         private static bool IsBit(int port, int bit, int nBits)
         {
             return port >= 11 && port <= 14 && bit >= 0 && bit < nBits;
