@@ -130,12 +130,12 @@ namespace CsharpApp
             txtPosition.Text = "30.00";
             txtVelocity.Text = "100.00";
 
-            XPos.Tag = (int)0;
-            YPos.Tag = (int)1;
-            ZPos.Tag = (int)2;
-            APos.Tag = (int)3;
-            BPos.Tag = (int)4;
-            CPos.Tag = (int)5;
+            XPos.Tag = 0;
+            YPos.Tag = 1;
+            ZPos.Tag = 2;
+            APos.Tag = 3;
+            BPos.Tag = 4;
+            CPos.Tag = 5;
 
             DSPMCLib.vsiAPIOpenConsole();
 
@@ -147,7 +147,7 @@ namespace CsharpApp
         /// 
         private void InitializeIO(System.Windows.Forms.GroupBox groupBox, PictureBox[,] array)
         {
-            bool isOutput = (array == digitalOutputs) ? true : false;
+            bool isOutput = (array == digitalOutputs);
             int nIOs = (array == digitalOutputs) ? 8 : 16;
 
             ushort row;
@@ -212,9 +212,9 @@ namespace CsharpApp
             PictureBox LED = (PictureBox)sender;
             ushort tag = (ushort)LED.Tag;
 
-            int port = (int)tag >> 8;
-            int bit = (int)((tag & 0xFF));
-            bool high = (LED.BackColor == Color.Red) ? true : false;
+            int port = tag >> 8;
+            int bit = tag & 0xFF;
+            bool high = (LED.BackColor == Color.Red);
 
             DSPMCLib.vsiCmdSetDigitalOutput(port, bit, high);
         }
@@ -411,15 +411,13 @@ namespace CsharpApp
             //
 			// Toggle ARM/Disarm axes
             //
-			int status;
-
 			if(this.isArmed == true)
             {
-                status = DSPMCLib.vsiCmdDisarm();
+                DSPMCLib.vsiCmdDisarm();
             }
 			else
             {
-                status = DSPMCLib.vsiCmdArm(AXIS_X0 | AXIS_Y1 | AXIS_Z2);
+                DSPMCLib.vsiCmdArm(AXIS_X0 | AXIS_Y1 | AXIS_Z2);
             }
         }
 		private void btnMove_Click(object sender, System.EventArgs e)
@@ -465,8 +463,7 @@ namespace CsharpApp
 				{
 					if ((cNext.Tag != null) && ((int)cNext.Tag == axisno))
 					{
-						Label tempLabel = (Label)cNext;
-						if (Math.Abs(Convert.ToSingle(tempLabel.Text)) < 0.0001f)
+						if (Math.Abs(Convert.ToSingle(cNext.Text)) < 0.0001f)
 						{
 							atZero = true;
 							break;
@@ -546,8 +543,8 @@ namespace CsharpApp
         private void jogLeftButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             double pos = -9999.0;
-            double speed = (Convert.ToDouble(this.txtVelocity.Text));
-            double accel = (Convert.ToDouble(this.txtAccel.Text));
+            double speed = Convert.ToDouble(this.txtVelocity.Text);
+            double accel = Convert.ToDouble(this.txtAccel.Text);
 
             DSPMCLib.vsiCmdExecuteMove(cbAxis.SelectedIndex, pos, speed, accel, (int)DSPMCLib.VSIMotionMoveType.VSI_ABS, 99);
         }
@@ -562,8 +559,8 @@ namespace CsharpApp
         private void jogRightButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             double pos = 9999.0;
-            double speed = (Convert.ToDouble(this.txtVelocity.Text));
-            double accel = (Convert.ToDouble(this.txtAccel.Text));
+            double speed = Convert.ToDouble(this.txtVelocity.Text);
+            double accel = Convert.ToDouble(this.txtAccel.Text);
 
             DSPMCLib.vsiCmdExecuteMove(cbAxis.SelectedIndex, pos, speed, accel, (int)DSPMCLib.VSIMotionMoveType.VSI_ABS, 99);
         }
