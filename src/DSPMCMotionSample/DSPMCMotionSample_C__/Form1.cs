@@ -31,7 +31,7 @@ namespace CsharpApp
         private uint[]  MoveSeqID;
 
         /// <summary>
-        /// 实时轴位置数组.
+        /// Current position of each axis.
         /// </summary>
         private double[] axisPositions = new double[MAX_AXIS];
 
@@ -273,7 +273,6 @@ namespace CsharpApp
             btnARMPID.BackColor = Color.LightGray;
             picHomeStatus.BackColor = Color.LightGray;
 
-            btnARMPID.BackColor = Color.LightGray;
             btnARMPID.Text = (isArmed) ? "DISARM" : "ARM";
 
             serialTxtBox.Enabled = true;
@@ -500,7 +499,7 @@ namespace CsharpApp
             // Cancel movement (safe mode)
             //
 
-            for (int axis = 0; axis < 8; axis++)
+            for (int axis = 0; axis < MAX_AXIS; axis++)
             {
                 if (DSPMCLib.vsiCmdCancelMove(axis, false) != 0)
                 {
