@@ -22,7 +22,7 @@ namespace CsharpApp
         {
             // Run from the program's bin/Debug, as the README starts it
             Environment.CurrentDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "..", "..", "..", "..", "..", "src", "DSPMCMotionSample", "DSPMCMotionSample_C__", "bin", "Debug");
+                "..", "..", "..", "..", "..", "src", "DSPMCMotionSample", "bin", "Debug");
             Console.SetOut(console);
         }
 
